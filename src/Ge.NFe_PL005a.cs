@@ -67,7 +67,7 @@ namespace NFe_Util_PL005a
             StringBuilder builder = new StringBuilder();
             builder.Append(d.u("PABhAHYAdQBsAHMAYQA+AA=="));
             builder.Append(d.u("PABDAE4AUABKAD4A") + _CNPJ.Trim().PadLeft(14, '0') + d.u(""));
-            builder.Append(d.u("PAB4AE8AcgBnAGEAbwA+AA==") + _xOrgao.PadRight(2, ' ').Substring(0, 2).Trim() + d.u(""));
+            builder.Append(d.u("PAB4AE8AcgBnAGEAbwA+AA==") + _xOrgao.PadRight(60, ' ').Substring(0, 60).Trim() + d.u(""));
             builder.Append(d.u("PABtAGEAdAByAD4A") + _matr.PadRight(60, ' ').Substring(0, 60).Trim() + d.u("PAAvAG0AYQB0AHIAPgA="));
             builder.Append(d.u("") + _xAgente.PadRight(60, ' ').Substring(0, 60).Trim() + d.u(""));
             builder.Append(d.u("") + _fone.PadRight(10, ' ').Substring(0, 10).Trim() + d.u("PAAvAGYAbwBuAGUAPgA="));
@@ -196,6 +196,24 @@ namespace NFe_Util_PL005a
                 return d.u("PABsAGEAYwByAGUAcwA+AA==") + builder.ToString() + d.u("");
             }
             return builder.ToString();
+        }
+
+        private string XEMgT0ebeL(bool obrigatorio, string tag, string valor, int tamanho)
+        {
+            if (!obrigatorio && (valor.Trim() == ""))
+            {
+                return "";
+            }
+            return "<" + tag + ">" + valor.Trim().PadLeft(tamanho, '0') + "</" + tag + ">";
+        }
+
+        private string QcAgGMQW08(bool obrigatorio, string tag, string valor, int tamanho)
+        {
+            if (!obrigatorio && (valor.Trim() == ""))
+            {
+                return "";
+            }
+            return "<" + tag + ">" + valor.Trim().PadRight(tamanho, ' ').Substring(0, tamanho).Trim() + "</" + tag + ">";
         }
     }
 }

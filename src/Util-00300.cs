@@ -1,4 +1,3 @@
-using EDInfo;
 using Microsoft.Win32;
 using System;
 using System.Collections;

@@ -667,7 +667,91 @@ namespace NFe_Util_PL005a
 
             return false;
         }
+    
+
+        /// <summary>
+        /// A number with '.' as its separator and no sign, with at most the integer and fraction
+        /// digits that the format code names in its last four characters, two digits each, as the
+        /// layout's decimal types do (1302: up to 13 integer and 2 fraction digits). Blank fails.
+        /// Every failure uses codigoErro alone: the callers reserve one code a field.
+        /// </summary>
+        internal static bool ValidaDecimal(string valor, string linha, int codigoErro, string formato, string campo, out string mensagem)
+        {
+            int inteiros;
+            int decimais;
+            mensagem = "";
+            if (formato.Length >= 4
+                && int.TryParse(formato.Substring(formato.Length - 4, 2), out inteiros)
+                && int.TryParse(formato.Substring(formato.Length - 2, 2), out decimais)
+                && Regex.IsMatch(valor.Trim(), "^[0-9]{1," + inteiros + "}(\\.[0-9]{1," + decimais + "})?$"))
+                return false;
+
+            mensagem = string.Format(d.u("TABpAG4AaABhADoAIAB7ADAAOgAwADAAMAAwADAAfQAgAEUAcgByAG8AOgB7ADEAOgAwADAAMAAwAH0ALQAgAGMAYQBtAHAAbwAgAHsAMgB9ACAAPQA+ACAAWwB7ADMAfQBdACAAbgDjAG8AIADpACAAbgD6AG0AZQByAG8A"), linha, codigoErro, campo, valor);
+            return true;
+        }
+
+        /// <summary>
+        /// Same as ValidaDecimal, except that blank passes.
+        /// </summary>
+        internal static bool ValidaDecimalOpcional(string valor, string linha, int codigoErro, string formato, string campo, out string mensagem)
+        {
+            mensagem = "";
+            if (valor.Trim().Length == 0)
+                return default(bool);
+            return ValidaDecimal(valor, linha, codigoErro, formato, campo, out mensagem);
+        }
+
+        /// <summary>
+        /// Same structure as ValidaCnpj for an 11-character value: another length fails with
+        /// codigoErro, a character other than a digit with codigoErro + 1.
+        /// </summary>
+        internal static bool ValidaCpf(string valor, string linha, int codigoErro, string campo, out string mensagem)
+        {
+            mensagem = "";
+            if (valor.Length != 11)
+            {
+                mensagem = string.Format(d.u("TABpAG4AaABhADoAIAB7ADAAOgAwADAAMAAwADAAfQAgAEUAcgByAG8AOgB7ADEAOgAwADAAMAAwAH0ALQAgAGMAYQBtAHAAbwAgAHsAMgB9ACAAPQA+ACAAWwB7ADMAfQBdACAAVABhAG0AYQBuAGgAbwAgAGQAbwAgAGMAYQBtAHAAbwAgAGkAbgB2AOEAbABpAGQAbwAgACgAewA0AH0AKQA="), linha, codigoErro, campo, valor, valor.Length);
+                return true;
+            }
+
+            if (!Regex.IsMatch(valor, "^[0-9]{11}$"))
+            {
+                mensagem = string.Format(d.u("TABpAG4AaABhADoAIAB7ADAAOgAwADAAMAAwADAAfQAgAEUAcgByAG8AOgB7ADEAOgAwADAAMAAwAH0ALQAgAGMAYQBtAHAAbwAgAHsAMgB9ACAAPQA+ACAAWwB7ADMAfQBdACAAbgDjAG8AIADpACAAdQBtACAAQwBOAFAASgAgAHYA4QBsAGkAZABvAA=="), linha, codigoErro + 1, campo, valor);
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// The municipality code of the IBGE: a number of exactly 7 characters (ValidaTamanhoFixo,
+        /// codigoErro and codigoErro + 1) whose first two digits are a UF code (codigoErro + 2).
+        /// Blank fails.
+        /// </summary>
+        internal static bool ValidaCodigoMunicipio(string valor, string linha, int codigoErro, string campo, out string mensagem)
+        {
+            if (ValidaTamanhoFixo(valor, linha, codigoErro, 7, campo, out mensagem))
+                return true;
+
+            if (siglaBrasil(valor.Trim().Substring(0, 2)) == "")
+            {
+                mensagem = string.Format(d.u("TABpAG4AaABhADoAIAB7ADAAOgAwADAAMAAwADAAfQAgAEUAcgByAG8AOgB7ADEAOgAwADAAMAAwAH0ALQAgAGMAYQBtAHAAbwAgAHsAMgB9ACAAPQA+ACAAWwB7ADMAfQBdACAAbgDjAG8AIADpACAAYwDzAGQAaQBnAG8AIABkAGUAIABVAEYAIAB2AOEAbABpAGQAbwA="), linha, codigoErro + 2, campo, valor);
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// The country code: a number of exactly 4 characters, leading zeros kept (codigoErro and
+        /// codigoErro + 1, as ValidaTamanhoFixoOpcional). Blank passes.
+        /// </summary>
+        internal static bool ValidaCodigoPais(string valor, string linha, int codigoErro, string campo, out string mensagem)
+        {
+            return ValidaTamanhoFixoOpcional(valor, linha, codigoErro, 4, campo, out mensagem);
+        }
     }
+
 
 
 
