@@ -667,7 +667,6 @@ namespace NFe_Util_PL005a
 
             return false;
         }
-    
 
         /// <summary>
         /// A number with '.' as its separator and no sign, with at most the integer and fraction
@@ -751,7 +750,6 @@ namespace NFe_Util_PL005a
             return ValidaTamanhoFixoOpcional(valor, linha, codigoErro, 4, campo, out mensagem);
         }
     }
-
 
 
 
