@@ -598,7 +598,8 @@ namespace NFe_Util_PL005a
                 return true;
             }
 
-            if (!regex.IsMatch(valor))
+            // The last digit is the modulo 11 check digit of the 43 before it.
+            if (DigitoModulo11(valor.Substring(0, 43)) != valor[43] - '0')
             {
                 {
                     var withBlock2 = new object[4];
@@ -652,7 +653,8 @@ namespace NFe_Util_PL005a
                 return true;
             }
 
-            if (!regex.IsMatch(valor))
+            // The last two digits are the modulo 11 check digits of the 12 and 13 digits before each.
+            if (DigitoModulo11(valor.Substring(0, 12)) != valor[12] - '0' || DigitoModulo11(valor.Substring(0, 13)) != valor[13] - '0')
             {
                 {
                     var withBlock2 = new object[4];
@@ -666,6 +668,17 @@ namespace NFe_Util_PL005a
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Modulo 11 check digit: weights 2 to 9 from the right, repeating; a remainder below 2 gives 0.
+        /// </summary>
+        private static int DigitoModulo11(string digitos)
+        {
+            int soma = 0;
+            for (int i = 0; i < digitos.Length; i++)
+                soma += (digitos[digitos.Length - 1 - i] - '0') * (2 + i % 8);
+            return soma % 11 < 2 ? 0 : 11 - soma % 11;
         }
 
         /// <summary>

@@ -377,15 +377,15 @@ namespace NFe_Util_PL005a
             {
                 erros.Add(mensagem);
             }
-            if (ValidarDecimal(campos[6], campos[0], 1317, d.u("VAAxADMAMAAyAA=="), d.u(""), out mensagem))
+            if (ValidarDecimal(campos[6], campos[0], 1371, d.u("VAAxADMAMAAyAA=="), d.u(""), out mensagem))
             {
                 erros.Add(mensagem);
             }
-            if (ValidarDecimal(campos[7], campos[0], 1317, d.u("VAAwADMAMAAyAA=="), d.u(""), out mensagem))
+            if (ValidarDecimal(campos[7], campos[0], 1372, d.u("VAAwADMAMAAyAA=="), d.u(""), out mensagem))
             {
                 erros.Add(mensagem);
             }
-            if (ValidarDecimal(campos[8], campos[0], 1318, d.u("VAAxADMAMAAyAA=="), d.u(""), out mensagem))
+            if (ValidarDecimal(campos[8], campos[0], 1373, d.u("VAAxADMAMAAyAA=="), d.u(""), out mensagem))
             {
                 erros.Add(mensagem);
             }
