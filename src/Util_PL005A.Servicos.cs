@@ -78,7 +78,7 @@ namespace NFe_Util_PL005a
     /// <summary>
     /// Pasta de onde a dll foi carregada (a original, também quando o host a copia para outra pasta).
     /// </summary>
-    private static string PastaDll()
+    internal static string PastaDll()
     {
       return Path.GetDirectoryName(new Uri(typeof(Util).Assembly.CodeBase).LocalPath);
     }

@@ -88,7 +88,7 @@ namespace NFe_Util_PL005a.Tests
         [Fact]
         public void ConsultaWebServices_ReadsTheAddressFromTheSettings()
         {
-            string arquivo = Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(Util).Assembly.CodeBase).LocalPath), "WebServices.xml");
+            string arquivo = Path.Combine(Util.PastaDll(), "WebServices.xml");
             byte[] original = File.ReadAllBytes(arquivo);
             string url, msg;
             try
