@@ -31,27 +31,27 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADUAOAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEIAMQA0ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.ac(fields[2], fields[0], 1059, d.u(""), out text))
+            if (ValidaCodigoUF(fields[2], fields[0], 1059, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.mypWROyoM(fields[3], fields[0], 1062, 4, d.u("QgAxADQALQBBAEEATQBNAA=="), out text))
+            if (ValidaTamanhoFixo(fields[3], fields[0], 1062, 4, d.u("QgAxADQALQBBAEEATQBNAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.PBJcpvieq(fields[4], fields[0], 1064, d.u("QgAxADQALQBDAE4AUABKAA=="), out text))
+            if (ValidaCnpj(fields[4], fields[0], 1064, d.u("QgAxADQALQBDAE4AUABKAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[5], fields[0], 1067, 2, 2, d.u("QgAxADMALQBtAG8AZAA="), out text))
+            if (ValidaTamanhoTexto(fields[5], fields[0], 1067, 2, 2, d.u("QgAxADMALQBtAG8AZAA="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.lU8YeIi9c(fields[6], fields[0], 1069, 0L, 999L, d.u("QgAxADQALQBzAGUAcgBpAGUA"), out text))
+            if (ValidaFaixaValor(fields[6], fields[0], 1069, 0L, 999L, d.u("QgAxADQALQBzAGUAcgBpAGUA"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.lU8YeIi9c(fields[7], fields[0], 1071, 1L, 999999999L, d.u(""), out text))
+            if (ValidaFaixaValor(fields[7], fields[0], 1071, 1L, 999999999L, d.u(""), out text))
             {
                 errors.Add(text);
             }
@@ -75,27 +75,27 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADUAOAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEIAMQA0ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[2], fields[0], 1074, 1, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[2], fields[0], 1074, 1, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[3], fields[0], 1075, 0, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[3], fields[0], 1075, 0, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.fXsNxpq7u(fields[4], fields[0], 1076, 0, 14, d.u("QwAtAEkARQA="), out text))
+            if (ValidaTamanhoNumericoOpcionalSemTrim(fields[4], fields[0], 1076, 0, 14, d.u("QwAtAEkARQA="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.bVTqVWQ6G(fields[5], fields[0], 1078, 2, 14, d.u("QwAtAEkARQBTAFQA"), out text))
+            if (ValidaTamanhoNumericoSemTrim(fields[5], fields[0], 1078, 2, 14, d.u("QwAtAEkARQBTAFQA"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.bVTqVWQ6G(fields[6], fields[0], 1080, 1, 15, d.u("QwAtAEkATQA="), out text))
+            if (ValidaTamanhoNumericoSemTrim(fields[6], fields[0], 1080, 1, 15, d.u("QwAtAEkATQA="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.z(fields[7], fields[0], 1082, 7, d.u("QwAtAEMATgBBAEUA"), out text))
+            if (ValidaTamanhoFixoOpcional(fields[7], fields[0], 1082, 7, d.u("QwAtAEMATgBBAEUA"), out text))
             {
                 errors.Add(text);
             }
@@ -119,7 +119,7 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADgANQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEMAMAAyACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.PBJcpvieq(fields[2], fields[0], 1054, d.u("QwAwADIALQBDAE4AUABKAA=="), out text))
+            if (ValidaCnpj(fields[2], fields[0], 1054, d.u("QwAwADIALQBDAE4AUABKAA=="), out text))
             {
                 errors.Add(text);
             }
@@ -143,7 +143,7 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADgANQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEMAMAAyAGEAIABbAA==") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.W65VeoAyt(fields[2], fields[0], 1054, d.u("QwAwADIAYQAtAEMAUABGAA=="), out text))
+            if (ValidaCpf(fields[2], fields[0], 1054, d.u("QwAwADIAYQAtAEMAUABGAA=="), out text))
             {
                 errors.Add(text);
             }
@@ -167,47 +167,47 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADkANQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEMAMAA1ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[2], fields[0], 1096, 1, 60, d.u("QwAwADUALQB4AEwAZwByAA=="), out text))
+            if (ValidaTamanhoTexto(fields[2], fields[0], 1096, 1, 60, d.u("QwAwADUALQB4AEwAZwByAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[3], fields[0], 1097, 1, 60, d.u("QwAwADUALQBuAHIAbwA="), out text))
+            if (ValidaTamanhoTexto(fields[3], fields[0], 1097, 1, 60, d.u("QwAwADUALQBuAHIAbwA="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[4], fields[0], 1098, 0, 60, d.u("QwAwADUALQB4AEMAcABsAA=="), out text))
+            if (ValidaTamanhoTexto(fields[4], fields[0], 1098, 0, 60, d.u("QwAwADUALQB4AEMAcABsAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[5], fields[0], 1099, 1, 60, d.u("QwAwADUALQB4AEIAYQBpAHIAcgBvAA=="), out text))
+            if (ValidaTamanhoTexto(fields[5], fields[0], 1099, 1, 60, d.u("QwAwADUALQB4AEIAYQBpAHIAcgBvAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.FZWBxXcje(fields[6], fields[0], 1100, d.u("QwAwADUALQBjAE0AdQBuAA=="), out text))
+            if (ValidaCodigoMunicipio(fields[6], fields[0], 1100, d.u("QwAwADUALQBjAE0AdQBuAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[7], fields[0], 1104, 1, 60, d.u("QwAwADUALQB4AE0AdQBuAA=="), out text))
+            if (ValidaTamanhoTexto(fields[7], fields[0], 1104, 1, 60, d.u("QwAwADUALQB4AE0AdQBuAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.DJZx181cj(fields[8], fields[0], 1105, d.u("QwAwADUALQBVAEYA"), out text))
+            if (ValidaSiglaUF(fields[8], fields[0], 1105, d.u("QwAwADUALQBVAEYA"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.z(fields[9], fields[0], 1106, 8, d.u("QwAwADUALQBDAEUAUAA="), out text))
+            if (ValidaTamanhoFixoOpcional(fields[9], fields[0], 1106, 8, d.u("QwAwADUALQBDAEUAUAA="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.CmdZA8jKJ(fields[10], fields[0], 1108, d.u("QwAwADUALQBjAFAAYQBpAHMA"), out text))
+            if (ValidaCodigoPais(fields[10], fields[0], 1108, d.u("QwAwADUALQBjAFAAYQBpAHMA"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[11], fields[0], 1111, 0, 60, d.u("QwAwADUALQB4AFAAYQBpAHMA"), out text))
+            if (ValidaTamanhoTexto(fields[11], fields[0], 1111, 0, 60, d.u("QwAwADUALQB4AFAAYQBpAHMA"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.U8Ge8xGRM(fields[12], fields[0], 1112, 1L, 10L, d.u("QwAwADUALQBmAG8AbgBlAA=="), out text))
+            if (ValidaTamanhoNumericoOpcional(fields[12], fields[0], 1112, 1L, 10L, d.u("QwAwADUALQBmAG8AbgBlAA=="), out text))
             {
                 errors.Add(text);
             }
@@ -231,15 +231,15 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADEANQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEUAIABbAA==") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[2], fields[0], 1116, 1, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[2], fields[0], 1116, 1, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.bVTqVWQ6G(fields[3], fields[0], 1117, 2, 14, d.u("RQAtAEkARQA="), out text))
+            if (ValidaTamanhoNumericoSemTrim(fields[3], fields[0], 1117, 2, 14, d.u("RQAtAEkARQA="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.bVTqVWQ6G(fields[4], fields[0], 1119, 1, 15, d.u("RQAtAEkAUwBVAEYA"), out text))
+            if (ValidaTamanhoNumericoSemTrim(fields[4], fields[0], 1119, 1, 15, d.u("RQAtAEkAUwBVAEYA"), out text))
             {
                 errors.Add(text);
             }
@@ -263,7 +263,7 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADIAMgAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEUAMAAyACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.kkljRGJau(fields[2], fields[0], 1123, d.u("RQAwADIALQBDAE4AUABKAA=="), out text))
+            if (ValidaCnpj(fields[2], fields[0], 1123, d.u("RQAwADIALQBDAE4AUABKAA=="), out text))
             {
                 errors.Add(text);
             }
@@ -287,7 +287,7 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADIANwAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEUAMAAzACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.W65VeoAyt(fields[2], fields[0], 1128, d.u("RQAwADMALQBDAFAARgA="), out text))
+            if (ValidaCpf(fields[2], fields[0], 1128, d.u("RQAwADMALQBDAFAARgA="), out text))
             {
                 errors.Add(text);
             }
@@ -311,47 +311,47 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADMAMgAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEUAMAA1ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[2], fields[0], 1133, 1, 60, d.u("RQAwADUALQB4AEwAZwByAA=="), out text))
+            if (ValidaTamanhoTexto(fields[2], fields[0], 1133, 1, 60, d.u("RQAwADUALQB4AEwAZwByAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[3], fields[0], 1134, 1, 60, d.u("RQAwADUALQBuAHIAbwA="), out text))
+            if (ValidaTamanhoTexto(fields[3], fields[0], 1134, 1, 60, d.u("RQAwADUALQBuAHIAbwA="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[4], fields[0], 1135, 0, 60, d.u("RQAwADUALQB4AEMAcABsAA=="), out text))
+            if (ValidaTamanhoTexto(fields[4], fields[0], 1135, 0, 60, d.u("RQAwADUALQB4AEMAcABsAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[5], fields[0], 1136, 1, 60, d.u("RQAwADUALQB4AEIAYQBpAHIAcgBvAA=="), out text))
+            if (ValidaTamanhoTexto(fields[5], fields[0], 1136, 1, 60, d.u("RQAwADUALQB4AEIAYQBpAHIAcgBvAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.FZWBxXcje(fields[6], fields[0], 1137, d.u("RQAwADUALQBjAE0AdQBuAA=="), out text))
+            if (ValidaCodigoMunicipio(fields[6], fields[0], 1137, d.u("RQAwADUALQBjAE0AdQBuAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[7], fields[0], 1141, 1, 60, d.u("RQAwADUALQB4AE0AdQBuAA=="), out text))
+            if (ValidaTamanhoTexto(fields[7], fields[0], 1141, 1, 60, d.u("RQAwADUALQB4AE0AdQBuAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.DJZx181cj(fields[8], fields[0], 1142, d.u("RQAwADUALQBVAEYA"), out text))
+            if (ValidaSiglaUF(fields[8], fields[0], 1142, d.u("RQAwADUALQBVAEYA"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.z(fields[9], fields[0], 1143, 8, d.u("RQAwADUALQBDAEUAUAA="), out text))
+            if (ValidaTamanhoFixoOpcional(fields[9], fields[0], 1143, 8, d.u("RQAwADUALQBDAEUAUAA="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.CmdZA8jKJ(fields[10], fields[0], 1145, d.u("RQAwADUALQBjAFAAYQBpAHMA"), out text))
+            if (ValidaCodigoPais(fields[10], fields[0], 1145, d.u("RQAwADUALQBjAFAAYQBpAHMA"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[11], fields[0], 1148, 0, 60, d.u("RQAwADUALQB4AFAAYQBpAHMA"), out text))
+            if (ValidaTamanhoTexto(fields[11], fields[0], 1148, 0, 60, d.u("RQAwADUALQB4AFAAYQBpAHMA"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.U8Ge8xGRM(fields[12], fields[0], 1150, 1L, 10L, d.u("RQAwADUALQBmAG8AbgBlAA=="), out text))
+            if (ValidaTamanhoNumericoOpcional(fields[12], fields[0], 1150, 1L, 10L, d.u("RQAwADUALQBmAG8AbgBlAA=="), out text))
             {
                 errors.Add(text);
             }
@@ -375,35 +375,35 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADUAMgAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEYAIABbAA==") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.kkljRGJau(fields[2], fields[0], 1153, d.u(""), out text))
+            if (ValidaCnpj(fields[2], fields[0], 1153, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[3], fields[0], 1156, 1, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[3], fields[0], 1156, 1, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[4], fields[0], 1157, 1, 60, d.u("RgAtAG4AcgBvAA=="), out text))
+            if (ValidaTamanhoTexto(fields[4], fields[0], 1157, 1, 60, d.u("RgAtAG4AcgBvAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[5], fields[0], 1158, 0, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[5], fields[0], 1158, 0, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[6], fields[0], 1159, 1, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[6], fields[0], 1159, 1, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.FZWBxXcje(fields[7], fields[0], 1160, d.u("RgAtAGMATQB1AG4A"), out text))
+            if (ValidaCodigoMunicipio(fields[7], fields[0], 1160, d.u("RgAtAGMATQB1AG4A"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[8], fields[0], 1164, 1, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[8], fields[0], 1164, 1, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.DJZx181cj(fields[9], fields[0], 1165, d.u("RgAtAFUARgA="), out text))
+            if (ValidaSiglaUF(fields[9], fields[0], 1165, d.u("RgAtAFUARgA="), out text))
             {
                 errors.Add(text);
             }
@@ -427,35 +427,35 @@ namespace NFe_Util_PL005a
             {
                 errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADYANwAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAEcAIABbAA==") + fields[1] + d.u("XQA="));
             }
-            if (NFe_Util_PL005a.Util.kkljRGJau(fields[2], fields[0], 1168, d.u(""), out text))
+            if (ValidaCnpj(fields[2], fields[0], 1168, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[3], fields[0], 1171, 1, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[3], fields[0], 1171, 1, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[4], fields[0], 1172, 1, 60, d.u("RwAtAG4AcgBvAA=="), out text))
+            if (ValidaTamanhoTexto(fields[4], fields[0], 1172, 1, 60, d.u("RwAtAG4AcgBvAA=="), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[5], fields[0], 1173, 0, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[5], fields[0], 1173, 0, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[6], fields[0], 1174, 1, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[6], fields[0], 1174, 1, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.FZWBxXcje(fields[7], fields[0], 1176, d.u("RwAtAGMATQB1AG4A"), out text))
+            if (ValidaCodigoMunicipio(fields[7], fields[0], 1176, d.u("RwAtAGMATQB1AG4A"), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.nLxp7KHgY(fields[8], fields[0], 1179, 1, 60, d.u(""), out text))
+            if (ValidaTamanhoTexto(fields[8], fields[0], 1179, 1, 60, d.u(""), out text))
             {
                 errors.Add(text);
             }
-            if (NFe_Util_PL005a.Util.DJZx181cj(fields[9], fields[0], 1180, d.u("RwAtAFUARgA="), out text))
+            if (ValidaSiglaUF(fields[9], fields[0], 1180, d.u("RwAtAFUARgA="), out text))
             {
                 errors.Add(text);
             }

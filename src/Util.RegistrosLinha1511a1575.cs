@@ -36,11 +36,11 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.iC5XYLP06(fields[2], fields[0], 1511, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
+                if (ValidaDecimal(fields[2], fields[0], 1511, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[3], fields[0], 1512, d.u("VAAwADMAMAAyAA=="), d.u(""), out message))
+                if (ValidaDecimal(fields[3], fields[0], 1512, d.u("VAAwADMAMAAyAA=="), d.u(""), out message))
                 {
                     errors.Add(message);
                 }
@@ -78,11 +78,11 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.iC5XYLP06(fields[2], fields[0], 1515, d.u("VAAxADIAMAA0AA=="), d.u("UwAwADkALQBxAEIAQwBQAHIAbwBkAA=="), out message))
+                if (ValidaDecimal(fields[2], fields[0], 1515, d.u("VAAxADIAMAA0AA=="), d.u("UwAwADkALQBxAEIAQwBQAHIAbwBkAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[3], fields[0], 1516, d.u("VAAxADEAMAA0AA=="), d.u("UwAwADkALQB2AEEAbABpAHEAUAByAG8AZAA="), out message))
+                if (ValidaDecimal(fields[3], fields[0], 1516, d.u("VAAxADEAMAA0AA=="), d.u("UwAwADkALQB2AEEAbABpAHEAUAByAG8AZAA="), out message))
                 {
                     errors.Add(message);
                 }
@@ -120,7 +120,7 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.iC5XYLP06(fields[2], fields[0], 1519, d.u("VAAxADMAMAAyAA=="), d.u("VAAtAHYAQwBPAEYASQBOAFMA"), out message))
+                if (ValidaDecimal(fields[2], fields[0], 1519, d.u("VAAxADMAMAAyAA=="), d.u("VAAtAHYAQwBPAEYASQBOAFMA"), out message))
                 {
                     errors.Add(message);
                 }
@@ -158,11 +158,11 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.iC5XYLP06(fields[2], fields[0], 1522, d.u("VAAxADMAMAAyAA=="), d.u("VAAwADIALQB2AEIAQwA="), out message))
+                if (ValidaDecimal(fields[2], fields[0], 1522, d.u("VAAxADMAMAAyAA=="), d.u("VAAwADIALQB2AEIAQwA="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[3], fields[0], 1523, d.u("VAAwADMAMAAyAA=="), d.u("VAAwADIALQBwAEMATwBGAEkATgBTAA=="), out message))
+                if (ValidaDecimal(fields[3], fields[0], 1523, d.u("VAAwADMAMAAyAA=="), d.u("VAAwADIALQBwAEMATwBGAEkATgBTAA=="), out message))
                 {
                     errors.Add(message);
                 }
@@ -200,11 +200,11 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.iC5XYLP06(fields[2], fields[0], 1526, d.u("VAAxADIAMAA0AA=="), d.u("VAAwADQALQBxAEIAQwBQAHIAbwBkAA=="), out message))
+                if (ValidaDecimal(fields[2], fields[0], 1526, d.u("VAAxADIAMAA0AA=="), d.u("VAAwADQALQBxAEIAQwBQAHIAbwBkAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[3], fields[0], 1527, d.u("VAAxADEAMAA0AA=="), d.u("VAAwADQALQB2AEEAbABpAHEAUAByAG8AZAA="), out message))
+                if (ValidaDecimal(fields[3], fields[0], 1527, d.u("VAAxADEAMAA0AA=="), d.u("VAAwADQALQB2AEEAbABpAHEAUAByAG8AZAA="), out message))
                 {
                     errors.Add(message);
                 }
@@ -242,23 +242,23 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.iC5XYLP06(fields[2], fields[0], 1530, d.u("VAAxADMAMAAyAA=="), d.u("VQAtAHYAQgBDAA=="), out message))
+                if (ValidaDecimal(fields[2], fields[0], 1530, d.u("VAAxADMAMAAyAA=="), d.u("VQAtAHYAQgBDAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[3], fields[0], 1531, d.u("VAAwADMAMAAyAA=="), d.u("VQAtAHYAQQBsAGkAcQA="), out message))
+                if (ValidaDecimal(fields[3], fields[0], 1531, d.u("VAAwADMAMAAyAA=="), d.u("VQAtAHYAQQBsAGkAcQA="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[4], fields[0], 1532, d.u("VAAxADMAMAAyAA=="), d.u("VQAtAHYASQBTAFMAUQBOAA=="), out message))
+                if (ValidaDecimal(fields[4], fields[0], 1532, d.u("VAAxADMAMAAyAA=="), d.u("VQAtAHYASQBTAFMAUQBOAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.FZWBxXcje(fields[5], fields[0], 1533, d.u("VQAtAGMATQB1AG4ARgBHAA=="), out message))
+                if (ValidaCodigoMunicipio(fields[5], fields[0], 1533, d.u("VQAtAGMATQB1AG4ARgBHAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.yM9RS8DaI(fields[6], fields[0], 1537, 3, 4, d.u("VQAtAGMATABpAHMAdABTAGUAcgB2AA=="), out message))
+                if (ValidaTamanhoNumerico(fields[6], fields[0], 1537, 3, 4, d.u("VQAtAGMATABpAHMAdABTAGUAcgB2AA=="), out message))
                 {
                     errors.Add(message);
                 }
@@ -329,59 +329,59 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.iC5XYLP06(fields[2], fields[0], 1543, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEIAQwA="), out message))
+                if (ValidaDecimal(fields[2], fields[0], 1543, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEIAQwA="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[3], fields[0], 1544, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEkAQwBNAFMA"), out message))
+                if (ValidaDecimal(fields[3], fields[0], 1544, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEkAQwBNAFMA"), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[4], fields[0], 1545, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEIAQwBTAFQA"), out message))
+                if (ValidaDecimal(fields[4], fields[0], 1545, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEIAQwBTAFQA"), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[5], fields[0], 1546, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AFMAVAA="), out message))
+                if (ValidaDecimal(fields[5], fields[0], 1546, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AFMAVAA="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[6], fields[0], 1547, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AFAAcgBvAGQA"), out message))
+                if (ValidaDecimal(fields[6], fields[0], 1547, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AFAAcgBvAGQA"), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[7], fields[0], 1548, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEYAcgBlAHQAZQA="), out message))
+                if (ValidaDecimal(fields[7], fields[0], 1548, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEYAcgBlAHQAZQA="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[8], fields[0], 1549, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AFMAZQBnAA=="), out message))
+                if (ValidaDecimal(fields[8], fields[0], 1549, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AFMAZQBnAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[9], fields[0], 1550, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEQAZQBzAGMA"), out message))
+                if (ValidaDecimal(fields[9], fields[0], 1550, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEQAZQBzAGMA"), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[10], fields[0], 1551, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEkASQA="), out message))
+                if (ValidaDecimal(fields[10], fields[0], 1551, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEkASQA="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[11], fields[0], 1552, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEkAUABJAA=="), out message))
+                if (ValidaDecimal(fields[11], fields[0], 1552, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEkAUABJAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[12], fields[0], 1553, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AFAASQBTAA=="), out message))
+                if (ValidaDecimal(fields[12], fields[0], 1553, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AFAASQBTAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[13], fields[0], 1554, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEMATwBGAEkATgBTAA=="), out message))
+                if (ValidaDecimal(fields[13], fields[0], 1554, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEMATwBGAEkATgBTAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[14], fields[0], 1555, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AE8AdQB0AHIAbwA="), out message))
+                if (ValidaDecimal(fields[14], fields[0], 1555, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AE8AdQB0AHIAbwA="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.iC5XYLP06(fields[15], fields[0], 1556, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
+                if (ValidaDecimal(fields[15], fields[0], 1556, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
                 {
                     errors.Add(message);
                 }
@@ -419,23 +419,23 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.jMRSV8l67(fields[2], fields[0], 1559, d.u("VAAxADMAMAAyAA=="), d.u("VwAxADcALQB2AFMAZQByAHYA"), out message))
+                if (ValidaDecimalOpcional(fields[2], fields[0], 1559, d.u("VAAxADMAMAAyAA=="), d.u("VwAxADcALQB2AFMAZQByAHYA"), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[3], fields[0], 1560, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
+                if (ValidaDecimalOpcional(fields[3], fields[0], 1560, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[4], fields[0], 1561, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
+                if (ValidaDecimalOpcional(fields[4], fields[0], 1561, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[5], fields[0], 1562, d.u("VAAxADMAMAAyAA=="), d.u("VwAxADcALQB2AFAASQBTAA=="), out message))
+                if (ValidaDecimalOpcional(fields[5], fields[0], 1562, d.u("VAAxADMAMAAyAA=="), d.u("VwAxADcALQB2AFAASQBTAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[6], fields[0], 1563, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
+                if (ValidaDecimalOpcional(fields[6], fields[0], 1563, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
                 {
                     errors.Add(message);
                 }
@@ -473,31 +473,31 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.jMRSV8l67(fields[2], fields[0], 1566, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQB0AFAASQBTAA=="), out message))
+                if (ValidaDecimalOpcional(fields[2], fields[0], 1566, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQB0AFAASQBTAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[3], fields[0], 1567, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQB0AEMATwBGAEkATgBTAA=="), out message))
+                if (ValidaDecimalOpcional(fields[3], fields[0], 1567, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQB0AEMATwBGAEkATgBTAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[4], fields[0], 1568, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQBkAHQAQwBTAEwATAA="), out message))
+                if (ValidaDecimalOpcional(fields[4], fields[0], 1568, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQBkAHQAQwBTAEwATAA="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[5], fields[0], 1569, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AEIAQwBJAFIAUgBGAA=="), out message))
+                if (ValidaDecimalOpcional(fields[5], fields[0], 1569, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AEIAQwBJAFIAUgBGAA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[6], fields[0], 1570, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AEkAUgBSAEYA"), out message))
+                if (ValidaDecimalOpcional(fields[6], fields[0], 1570, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AEkAUgBSAEYA"), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[7], fields[0], 1571, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AEIAQwBSAGUAdABQAHIAZQB2AA=="), out message))
+                if (ValidaDecimalOpcional(fields[7], fields[0], 1571, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AEIAQwBSAGUAdABQAHIAZQB2AA=="), out message))
                 {
                     errors.Add(message);
                 }
-                if (Util.jMRSV8l67(fields[8], fields[0], 1572, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQB0AFAAcgBlAHYA"), out message))
+                if (ValidaDecimalOpcional(fields[8], fields[0], 1572, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQB0AFAAcgBlAHYA"), out message))
                 {
                     errors.Add(message);
                 }
@@ -535,7 +535,7 @@ namespace NFe_Util_PL005a
                     idMessage[4] = d.u("XQA=");
                     idErrors.Add((string.Concat(idMessage)));
                 }
-                if (Util.yM9RS8DaI(fields[2], fields[0], 1575, 0, 1, d.u("WAAtAG0AbwBkAEYAcgBlAHQAZQA="), out message))
+                if (ValidaTamanhoNumerico(fields[2], fields[0], 1575, 0, 1, d.u("WAAtAG0AbwBkAEYAcgBlAHQAZQA="), out message))
                 {
                     errors.Add(message);
                 }

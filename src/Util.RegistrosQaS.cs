@@ -18,19 +18,19 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADUANwAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFEAMAAzACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (uAH76Tm4e(fields[2], fields[0], 0x5b2, d.u("UQAwADMALQBDAFMAVAA="), d.u("MAAzAA=="), out item))
+            if (ValidaValorEsperado(fields[2], fields[0], 1458, d.u("UQAwADMALQBDAFMAVAA="), d.u("MAAzAA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5b3, d.u("VAAxADIAMAA0AA=="), d.u("UQAwADMALQBxAEIAQwBQAHIAbwBkAA=="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1459, d.u("VAAxADIAMAA0AA=="), d.u("UQAwADMALQBxAEIAQwBQAHIAbwBkAA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[4], fields[0], 0x5b4, d.u("VAAxADEAMAA0AA=="), d.u("UQAwADMALQB2AEEAbABpAHEAUAByAG8AZAA="), out item))
+            if (ValidaDecimal(fields[4], fields[0], 1460, d.u("VAAxADEAMAA0AA=="), d.u("UQAwADMALQB2AEEAbABpAHEAUAByAG8AZAA="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[5], fields[0], 0x5b5, d.u("VAAxADMAMAAyAA=="), d.u("UQAwADMALQB2AFAASQBTAA=="), out item))
+            if (ValidaDecimal(fields[5], fields[0], 1461, d.u("VAAxADMAMAAyAA=="), d.u("UQAwADMALQB2AFAASQBTAA=="), out item))
             {
                 errors.Add(item);
             }
@@ -49,11 +49,11 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADcANAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFEAMQAwACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (iC5XYLP06(fields[2], fields[0], 0x5c3, d.u("VAAxADIAMAA0AA=="), d.u("UQAxADAALQBxAEIAQwBQAHIAbwBkAA=="), out item))
+            if (ValidaDecimal(fields[2], fields[0], 1475, d.u("VAAxADIAMAA0AA=="), d.u("UQAxADAALQBxAEIAQwBQAHIAbwBkAA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5c4, d.u("VAAxADEAMAA0AA=="), d.u("UQAxADAALQB2AEEAbABpAHEAUAByAG8AZAA="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1476, d.u("VAAxADEAMAA0AA=="), d.u("UQAxADAALQB2AEEAbABpAHEAUAByAG8AZAA="), out item))
             {
                 errors.Add(item);
             }
@@ -72,11 +72,11 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADcAMAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFEAMAA3ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (iC5XYLP06(fields[2], fields[0], 0x5bf, d.u("VAAxADMAMAAyAA=="), "", out item))
+            if (ValidaDecimal(fields[2], fields[0], 1471, d.u("VAAxADMAMAAyAA=="), "", out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5c0, d.u("VAAwADMAMAAyAA=="), d.u("UQAwADcALQBwAFAASQBTAA=="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1472, d.u("VAAwADMAMAAyAA=="), d.u("UQAwADcALQBwAFAASQBTAA=="), out item))
             {
                 errors.Add(item);
             }
@@ -95,7 +95,7 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADcAOAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFIAIABbAA==") + fields[1] + d.u("XQA="));
             }
-            if (iC5XYLP06(fields[2], fields[0], 0x5c7, d.u("VAAxADMAMAAyAA=="), d.u("UgAtAHYAUABJAFMA"), out item))
+            if (ValidaDecimal(fields[2], fields[0], 1479, d.u("VAAxADMAMAAyAA=="), d.u("UgAtAHYAUABJAFMA"), out item))
             {
                 errors.Add(item);
             }
@@ -114,7 +114,7 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADYAMwAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFEAMAA0ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (aa(fields[2], fields[0], 0x5b8, d.u("UQAwADQALQBDAFMAVAA="), d.u("MAA0ACwAIAAwADYALAAgADAANwAsACAAMAA4ACAAbwB1ACAAMAA5AA=="), out item))
+            if (ValidaValorLista(fields[2], fields[0], 1464, d.u("UQAwADQALQBDAFMAVAA="), d.u("MAA0ACwAIAAwADYALAAgADAANwAsACAAMAA4ACAAbwB1ACAAMAA5AA=="), out item))
             {
                 errors.Add(item);
             }
@@ -133,11 +133,11 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADYANgAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFEAMAA1ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (uAH76Tm4e(fields[2], fields[0], 0x5bb, d.u("UQAwADUALQBDAFMAVAA="), d.u("OQA5AA=="), out item))
+            if (ValidaValorEsperado(fields[2], fields[0], 1467, d.u("UQAwADUALQBDAFMAVAA="), d.u("OQA5AA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5bc, d.u("VAAxADMAMAAyAA=="), d.u("UQAwADUALQB2AFAASQBTAA=="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1468, d.u("VAAxADMAMAAyAA=="), d.u("UQAwADUALQB2AFAASQBTAA=="), out item))
             {
                 errors.Add(item);
             }
@@ -156,7 +156,7 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA1ADAAMwAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFMAMAA0ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (aa(fields[2], fields[0], 0x5e0, d.u("UwAwADQALQBDAFMAVAA="), d.u("MAA0ACwAIAAwADYALAAgADAANwAsACAAMAA4ACAAbwB1ACAAMAA5AA=="), out item))
+            if (ValidaValorLista(fields[2], fields[0], 1504, d.u("UwAwADQALQBDAFMAVAA="), d.u("MAA0ACwAIAAwADYALAAgADAANwAsACAAMAA4ACAAbwB1ACAAMAA5AA=="), out item))
             {
                 errors.Add(item);
             }
@@ -175,11 +175,11 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA1ADAANgAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFMAMAA1ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (uAH76Tm4e(fields[2], fields[0], 0x5e3, d.u("UwAwADUALQBDAFMAVAA="), d.u("OQA5AA=="), out item))
+            if (ValidaValorEsperado(fields[2], fields[0], 1507, d.u("UwAwADUALQBDAFMAVAA="), d.u("OQA5AA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5e4, d.u("VAAxADMAMAAyAA=="), d.u("UwAwADUALQB2AEMATwBGAEkATgBTAA=="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1508, d.u("VAAxADMAMAAyAA=="), d.u("UwAwADUALQB2AEMATwBGAEkATgBTAA=="), out item))
             {
                 errors.Add(item);
             }
@@ -198,19 +198,19 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADkAMQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFMAMAAyACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (aa(fields[2], fields[0], 0x5d4, d.u("UwAwADIALQBDAFMAVAA="), d.u("MAAxACAAbwB1ACAAMAAyAA=="), out item))
+            if (ValidaValorLista(fields[2], fields[0], 1492, d.u("UwAwADIALQBDAFMAVAA="), d.u("MAAxACAAbwB1ACAAMAAyAA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5d5, d.u("VAAxADMAMAAyAA=="), d.u("UwAwADIALQB2AEIAQwA="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1493, d.u("VAAxADMAMAAyAA=="), d.u("UwAwADIALQB2AEIAQwA="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[4], fields[0], 0x5d6, d.u("VAAwADMAMAAyAA=="), d.u("UwAwADIALQBwAEMATwBGAEkATgBTAA=="), out item))
+            if (ValidaDecimal(fields[4], fields[0], 1494, d.u("VAAwADMAMAAyAA=="), d.u("UwAwADIALQBwAEMATwBGAEkATgBTAA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[5], fields[0], 0x5d7, d.u("VAAxADMAMAAyAA=="), d.u("UwAwADIALQB2AEMATwBGAEkATgBTAA=="), out item))
+            if (ValidaDecimal(fields[5], fields[0], 1495, d.u("VAAxADMAMAAyAA=="), d.u("UwAwADIALQB2AEMATwBGAEkATgBTAA=="), out item))
             {
                 errors.Add(item);
             }
@@ -229,19 +229,19 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADkANwAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFMAMAAzACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (uAH76Tm4e(fields[2], fields[0], 0x5da, d.u("UwAwADMALQBDAFMAVAA="), d.u("MAAzAA=="), out item))
+            if (ValidaValorEsperado(fields[2], fields[0], 1498, d.u("UwAwADMALQBDAFMAVAA="), d.u("MAAzAA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5db, d.u("VAAxADIAMAA0AA=="), d.u("UwAwADMALQBxAEIAQwBQAHIAbwBkAA=="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1499, d.u("VAAxADIAMAA0AA=="), d.u("UwAwADMALQBxAEIAQwBQAHIAbwBkAA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[4], fields[0], 0x5dc, d.u("VAAxADEAMAA0AA=="), d.u("UwAwADMALQB2AEEAbABpAHEAUAByAG8AZAA="), out item))
+            if (ValidaDecimal(fields[4], fields[0], 1500, d.u("VAAxADEAMAA0AA=="), d.u("UwAwADMALQB2AEEAbABpAHEAUAByAG8AZAA="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[5], fields[0], 0x5dd, d.u("VAAxADMAMAAyAA=="), d.u("UwAwADMALQB2AEMATwBGAEkATgBTAA=="), out item))
+            if (ValidaDecimal(fields[5], fields[0], 1501, d.u("VAAxADMAMAAyAA=="), d.u("UwAwADMALQB2AEMATwBGAEkATgBTAA=="), out item))
             {
                 errors.Add(item);
             }
@@ -260,11 +260,11 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADgAMQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFIAMAAyACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (iC5XYLP06(fields[2], fields[0], 0x5ca, d.u("VAAxADMAMAAyAA=="), d.u("UgAwADIALQB2AEIAQwA="), out item))
+            if (ValidaDecimal(fields[2], fields[0], 1482, d.u("VAAxADMAMAAyAA=="), d.u("UgAwADIALQB2AEIAQwA="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5cb, d.u("VAAwADMAMAAyAA=="), d.u("UgAwADIALQBwAFAASQBTAA=="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1483, d.u("VAAwADMAMAAyAA=="), d.u("UgAwADIALQBwAFAASQBTAA=="), out item))
             {
                 errors.Add(item);
             }
@@ -283,11 +283,11 @@ namespace NFe_Util_PL005a
             {
                 errors.Add("" + fields[0] + d.u("IABFAHIAcgBvADoAMQA0ADgANQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFIAMAA0ACAAWwA=") + fields[1] + d.u("XQA="));
             }
-            if (iC5XYLP06(fields[2], fields[0], 0x5ce, d.u("VAAxADIAMAA0AA=="), d.u("UgAwADQALQBxAEIAQwBQAHIAbwBkAA=="), out item))
+            if (ValidaDecimal(fields[2], fields[0], 1486, d.u("VAAxADIAMAA0AA=="), d.u("UgAwADQALQBxAEIAQwBQAHIAbwBkAA=="), out item))
             {
                 errors.Add(item);
             }
-            if (iC5XYLP06(fields[3], fields[0], 0x5cf, d.u("VAAxADEAMAA0AA=="), d.u("UgAwADQALQB2AEEAbABpAHEAUAByAG8AZAA="), out item))
+            if (ValidaDecimal(fields[3], fields[0], 1487, d.u("VAAxADEAMAA0AA=="), d.u("UgAwADQALQB2AEEAbABpAHEAUAByAG8AZAA="), out item))
             {
                 errors.Add(item);
             }

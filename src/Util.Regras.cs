@@ -6,46 +6,20 @@ namespace NFe_Util_PL005a
     /// </summary>
     public partial class Util : NFe_Util_Interface
     {
-        // ValidaCodigoUF
-        internal static bool ac(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCodigoUF(valor, linha, codigoErro, campo, out mensagem); }
-
-        // ValidaTamanhoFixo
-        internal static bool mypWROyoM(string valor, string linha, int codigoErro, int tamanho, string campo, out string mensagem) { return ValidaTamanhoFixo(valor, linha, codigoErro, tamanho, campo, out mensagem); }
-
-        // ValidaTamanhoFixoOpcional
-        internal static bool z(string valor, string linha, int codigoErro, int tamanho, string campo, out string mensagem) { return ValidaTamanhoFixoOpcional(valor, linha, codigoErro, tamanho, campo, out mensagem); }
-
         // ValidaCnpj
-        internal static bool PBJcpvieq(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCnpj(valor, linha, codigoErro, campo, out mensagem); }
-        internal static bool kkljRGJau(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCnpj(valor, linha, codigoErro, campo, out mensagem); }
         internal static bool ValidateCompanyIdField(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCnpj(valor, linha, codigoErro, campo, out mensagem); }
 
         // ValidaTamanhoTexto
-        internal static bool nLxp7KHgY(string valor, string linha, int codigoErro, int minimo, int maximo, string campo, out string mensagem) { return ValidaTamanhoTexto(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
         internal static bool ValidateText(string valor, string linha, int codigoErro, int minimo, int maximo, string campo, out string mensagem) { return ValidaTamanhoTexto(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
 
         // ValidaTamanhoTextoOpcional
         internal static bool ValidateTextField(string valor, string linha, int codigoErro, int minimo, int maximo, string campo, out string mensagem) { return ValidaTamanhoTextoOpcional(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
 
-        // ValidaTamanhoNumerico
-        internal static bool yM9RS8DaI(string valor, string linha, int codigoErro, int minimo, int maximo, string campo, out string mensagem) { return ValidaTamanhoNumerico(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
-
-        // ValidaTamanhoNumericoSemTrim
-        internal static bool bVTqVWQ6G(string valor, string linha, int codigoErro, int minimo, int maximo, string campo, out string mensagem) { return ValidaTamanhoNumericoSemTrim(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
-
-        // ValidaTamanhoNumericoOpcionalSemTrim
-        internal static bool fXsNxpq7u(string valor, string linha, int codigoErro, int minimo, int maximo, string campo, out string mensagem) { return ValidaTamanhoNumericoOpcionalSemTrim(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
-
         // ValidaFaixaValor
-        internal static bool lU8YeIi9c(string valor, string linha, int codigoErro, long minimo, long maximo, string campo, out string mensagem) { return ValidaFaixaValor(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
         internal static bool ValidarNumero(string valor, string linha, int codigoErro, long minimo, long maximo, string campo, out string mensagem) { return ValidaFaixaValor(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
         internal static bool ValidateIntegerRange(string valor, string linha, int codigoErro, long minimo, long maximo, string campo, out string mensagem) { return ValidaFaixaValor(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
 
-        // ValidaTamanhoNumericoOpcional
-        internal static bool U8Ge8xGRM(string valor, string linha, int codigoErro, long minimo, long maximo, string campo, out string mensagem) { return ValidaTamanhoNumericoOpcional(valor, linha, codigoErro, minimo, maximo, campo, out mensagem); }
-
         // ValidaSiglaUF
-        internal static bool DJZx181cj(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaSiglaUF(valor, linha, codigoErro, campo, out mensagem); }
         internal static bool ValidateStateField(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaSiglaUF(valor, linha, codigoErro, campo, out mensagem); }
         internal static bool ValidarUF(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaSiglaUF(valor, linha, codigoErro, campo, out mensagem); }
 
@@ -53,31 +27,22 @@ namespace NFe_Util_PL005a
         internal static bool ValidateDateField(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaData(valor, linha, codigoErro, campo, out mensagem); }
 
         // ValidaValorEsperado
-        internal static bool uAH76Tm4e(string valor, string linha, int codigoErro, string campo, string esperado, out string mensagem) { return ValidaValorEsperado(valor, linha, codigoErro, campo, esperado, out mensagem); }
         internal static bool ValidarCodigo(string valor, string linha, int codigoErro, string campo, string esperado, out string mensagem) { return ValidaValorEsperado(valor, linha, codigoErro, campo, esperado, out mensagem); }
 
         // ValidaValorLista
-        internal static bool aa(string valor, string linha, int codigoErro, string campo, string lista, out string mensagem) { return ValidaValorLista(valor, linha, codigoErro, campo, lista, out mensagem); }
         internal static bool ValidarCodigoLista(string valor, string linha, int codigoErro, string campo, string lista, out string mensagem) { return ValidaValorLista(valor, linha, codigoErro, campo, lista, out mensagem); }
 
         // ValidaDecimal
-        internal static bool iC5XYLP06(string valor, string linha, int codigoErro, string formato, string campo, out string mensagem) { return ValidaDecimal(valor, linha, codigoErro, formato, campo, out mensagem); }
         internal static bool ValidarDecimal(string valor, string linha, int codigoErro, string formato, string campo, out string mensagem) { return ValidaDecimal(valor, linha, codigoErro, formato, campo, out mensagem); }
         internal static bool ValidateDecimalField(string valor, string linha, int codigoErro, string formato, string campo, out string mensagem) { return ValidaDecimal(valor, linha, codigoErro, formato, campo, out mensagem); }
 
         // ValidaDecimalOpcional
-        internal static bool jMRSV8l67(string valor, string linha, int codigoErro, string formato, string campo, out string mensagem) { return ValidaDecimalOpcional(valor, linha, codigoErro, formato, campo, out mensagem); }
         internal static bool ValidarDecimalOpcional(string valor, string linha, int codigoErro, string formato, string campo, out string mensagem) { return ValidaDecimalOpcional(valor, linha, codigoErro, formato, campo, out mensagem); }
 
         // ValidaCpf
-        internal static bool W65VeoAyt(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCpf(valor, linha, codigoErro, campo, out mensagem); }
         internal static bool ValidatePersonIdField(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCpf(valor, linha, codigoErro, campo, out mensagem); }
 
         // ValidaCodigoMunicipio
-        internal static bool FZWBxXcje(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCodigoMunicipio(valor, linha, codigoErro, campo, out mensagem); }
         internal static bool ValidateCityCodeField(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCodigoMunicipio(valor, linha, codigoErro, campo, out mensagem); }
-
-        // ValidaCodigoPais
-        internal static bool CmdZA8jKJ(string valor, string linha, int codigoErro, string campo, out string mensagem) { return ValidaCodigoPais(valor, linha, codigoErro, campo, out mensagem); }
     }
 }

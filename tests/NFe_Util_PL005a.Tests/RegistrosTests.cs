@@ -29,7 +29,7 @@ namespace NFe_Util_PL005a.Tests
         {
             string id = d.u("RQA=");
             string m;
-            Util.bVTqVWQ6G("12a", "000001", 1117, 2, 14, d.u("RQAtAEkARQA="), out m);
+            Util.ValidaTamanhoNumericoSemTrim("12a", "000001", 1117, 2, 14, d.u("RQAtAEkARQA="), out m);
             AssertOneErrorFromTheBadFieldOrTheCount(Util.ValidateRecordE,
                 "000001|" + id + "|Destinatario|123456789|12345|",
                 "000001|" + id + "|Destinatario|12a|12345|",
@@ -42,7 +42,7 @@ namespace NFe_Util_PL005a.Tests
         {
             string id = d.u("UQAwADQA");
             string m;
-            Util.aa("99", "000002", 0x5b8, d.u("UQAwADQALQBDAFMAVAA="), d.u("MAA0ACwAIAAwADYALAAgADAANwAsACAAMAA4ACAAbwB1ACAAMAA5AA=="), out m);
+            Util.ValidaValorLista("99", "000002", 1464, d.u("UQAwADQALQBDAFMAVAA="), d.u("MAA0ACwAIAAwADYALAAgADAANwAsACAAMAA4ACAAbwB1ACAAMAA5AA=="), out m);
             AssertOneErrorFromTheBadFieldOrTheCount(Util.ValidarRegistroQ04,
                 "000002|" + id + "|" + d.u("MAA0ACwAIAAwADYALAAgADAANwAsACAAMAA4ACAAbwB1ACAAMAA5AA==") + "|",
                 "000002|" + id + "|99|",
@@ -55,7 +55,7 @@ namespace NFe_Util_PL005a.Tests
         {
             string id = d.u("WAA=");
             string m;
-            Util.yM9RS8DaI("12", "000003", 1575, 0, 1, d.u("WAAtAG0AbwBkAEYAcgBlAHQAZQA="), out m);
+            Util.ValidaTamanhoNumerico("12", "000003", 1575, 0, 1, d.u("WAAtAG0AbwBkAEYAcgBlAHQAZQA="), out m);
             AssertOneErrorFromTheBadFieldOrTheCount(Util.ValidateRecordLine1575,
                 "000003|" + id + "|1|",
                 "000003|" + id + "|12|",
