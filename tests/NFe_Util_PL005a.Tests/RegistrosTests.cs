@@ -25,7 +25,7 @@ namespace NFe_Util_PL005a.Tests
         }
 
         [Fact]
-        public void Util00300_RecordE()
+        public void RegistrosB14aG_RecordE()
         {
             string id = d.u("RQA=");
             string m;
@@ -38,7 +38,7 @@ namespace NFe_Util_PL005a.Tests
         }
 
         [Fact]
-        public void Util2_RecordQ04()
+        public void RegistrosQaS_RecordQ04()
         {
             string id = d.u("UQAwADQA");
             string m;
@@ -51,7 +51,7 @@ namespace NFe_Util_PL005a.Tests
         }
 
         [Fact]
-        public void Util3_RecordX()
+        public void RegistrosLinha1511a1575_RecordX()
         {
             string id = d.u("WAA=");
             string m;
@@ -64,7 +64,7 @@ namespace NFe_Util_PL005a.Tests
         }
 
         [Fact]
-        public void Util4_TransporterRecord()
+        public void RegistrosTransporteCobrancaInfAdic_TransporterRecord()
         {
             string id = NFe_Util_PL005b.StringDecoder.Decode("WAAwADMA");
             string m;
