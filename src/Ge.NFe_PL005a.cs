@@ -12,7 +12,7 @@ namespace NFe_Util_PL005a
             builder.Append(d.u("PABpAGQAZQA+AA=="));
             builder.AppendFormat(d.u(""), _cUF);
             builder.AppendFormat(d.u("PABjAE4ARgA+AHsAMAA6ADAAMAAwADAAMAAwADAAMAAwAH0APAAvAGMATgBGAD4A"), _cNF);
-            builder.Append(QcAgGMQW08(true, d.u(""), _natOp, 60));
+            builder.Append(MontaTagTexto(true, d.u(""), _natOp, 60));
             builder.AppendFormat(d.u(""), _indPag);
             builder.AppendFormat(d.u("PABtAG8AZAA+AHsAMAA6ADAAMAB9ADwALwBtAG8AZAA+AA=="), _mod);
             builder.AppendFormat(d.u("PABzAGUAcgBpAGUAPgB7ADAAOgAwAH0APAAvAHMAZQByAGkAZQA+AA=="), _serie);
@@ -23,7 +23,7 @@ namespace NFe_Util_PL005a
                 builder.AppendFormat(d.u("PABkAFMAYQBpAEUAbgB0AD4AewAwADoAeQB5AHkAeQAtAE0ATQAtAGQAZAB9ADwALwBkAFMAYQBpAEUAbgB0AD4A"), _dSaiEnt);
             }
             builder.AppendFormat(d.u("PAB0AHAATgBGAD4AewAwADoAMAB9ADwALwB0AHAATgBGAD4A"), _tpNF);
-            builder.Append(XEMgT0ebeL(true, d.u("YwBNAHUAbgBGAEcA"), _cMunFG, 7));
+            builder.Append(MontaTagNumerica(true, d.u("YwBNAHUAbgBGAEcA"), _cMunFG, 7));
             builder.Append(_NFref);
             builder.AppendFormat(d.u("PAB0AHAASQBtAHAAPgB7ADAAOgAwAH0APAAvAHQAcABJAG0AcAA+AA=="), _tpImp);
             builder.AppendFormat(d.u(""), _tpEmis);
@@ -51,8 +51,8 @@ namespace NFe_Util_PL005a
             StringBuilder builder = new StringBuilder();
             builder.Append(d.u("PABOAEYAcgBlAGYAPgA8AHIAZQBmAE4ARgA+AA=="));
             builder.AppendFormat(d.u("PABjAFUARgA+AHsAMAA6ADAAfQA8AC8AYwBVAEYAPgA="), _cUF);
-            builder.Append(XEMgT0ebeL(true, d.u("QQBBAE0ATQA="), _AAMM, 4));
-            builder.Append(XEMgT0ebeL(true, d.u("QwBOAFAASgA="), _CNPJ, 14));
+            builder.Append(MontaTagNumerica(true, d.u("QQBBAE0ATQA="), _AAMM, 4));
+            builder.Append(MontaTagNumerica(true, d.u("QwBOAFAASgA="), _CNPJ, 14));
             builder.AppendFormat(d.u("PABtAG8AZAA+AHsAMAA6ADAAMAB9ADwALwBtAG8AZAA+AA=="), _mod);
             builder.AppendFormat(d.u("PABzAGUAcgBpAGUAPgB7ADAAOgAwAH0APAAvAHMAZQByAGkAZQA+AA=="), _serie);
             builder.AppendFormat(d.u("PABuAE4ARgA+AHsAMAA6ADAAfQA8AC8AbgBOAEYAPgA="), _nNF);
@@ -88,7 +88,7 @@ namespace NFe_Util_PL005a
         {
             StringBuilder builder = new StringBuilder();
             builder.Append(d.u("PAB0AHIAYQBuAHMAcAA+AA=="));
-            builder.Append(XEMgT0ebeL(true, d.u(""), _modFrete, 1));
+            builder.Append(MontaTagNumerica(true, d.u(""), _modFrete, 1));
             builder.Append(_transporta);
             builder.Append(_retTransp);
             builder.Append(_veicTransp);
@@ -104,17 +104,17 @@ namespace NFe_Util_PL005a
             builder.Append(d.u("PAB0AHIAYQBuAHMAcABvAHIAdABhAD4A"));
             if (!string.IsNullOrEmpty(_CPF))
             {
-                builder.Append(XEMgT0ebeL(true, d.u("QwBQAEYA"), _CPF, 11));
+                builder.Append(MontaTagNumerica(true, d.u("QwBQAEYA"), _CPF, 11));
             }
             else if (!string.IsNullOrEmpty(_CNPJ))
             {
-                builder.Append(XEMgT0ebeL(true, d.u("QwBOAFAASgA="), _CNPJ, 14));
+                builder.Append(MontaTagNumerica(true, d.u("QwBOAFAASgA="), _CNPJ, 14));
             }
-            builder.Append(QcAgGMQW08(false, d.u("eABOAG8AbQBlAA=="), _xNome, 60));
-            builder.Append(QcAgGMQW08(false, d.u("SQBFAA=="), _IE, 14));
-            builder.Append(QcAgGMQW08(false, d.u("eABFAG4AZABlAHIA"), _xEnder, 60));
-            builder.Append(QcAgGMQW08(false, d.u("eABNAHUAbgA="), _xMun, 60));
-            builder.Append(QcAgGMQW08(false, d.u("VQBGAA=="), _UF, 2));
+            builder.Append(MontaTagTexto(false, d.u("eABOAG8AbQBlAA=="), _xNome, 60));
+            builder.Append(MontaTagTexto(false, d.u("SQBFAA=="), _IE, 14));
+            builder.Append(MontaTagTexto(false, d.u("eABFAG4AZABlAHIA"), _xEnder, 60));
+            builder.Append(MontaTagTexto(false, d.u("eABNAHUAbgA="), _xMun, 60));
+            builder.Append(MontaTagTexto(false, d.u("VQBGAA=="), _UF, 2));
             builder.Append(d.u("PAAvAHQAcgBhAG4AcwBwAG8AcgB0AGEAPgA="));
             if (builder.ToString() == d.u("PAB0AHIAYQBuAHMAcABvAHIAdABhAD4APAAvAHQAcgBhAG4AcwBwAG8AcgB0AGEAPgA="))
             {
@@ -134,7 +134,7 @@ namespace NFe_Util_PL005a
             builder.AppendFormat(nfi, d.u("PABwAEkAQwBNAFMAUgBlAHQAPgB7ADAAOgAwAC4AMAAwAH0APAAvAHAASQBDAE0AUwBSAGUAdAA+AA=="), _pICMSRet);
             builder.AppendFormat(nfi, d.u("PAB2AEkAQwBNAFMAUgBlAHQAPgB7ADAAOgAwAC4AMAAwAH0APAAvAHYASQBDAE0AUwBSAGUAdAA+AA=="), _vICMSRet);
             builder.AppendFormat(nfi, d.u("PABDAEYATwBQAD4AewAwADoAMAAwADAAMAB9ADwALwBDAEYATwBQAD4A"), _CFOP);
-            builder.Append(XEMgT0ebeL(true, d.u("YwBNAHUAbgBGAEcA"), _cMunFG, 7));
+            builder.Append(MontaTagNumerica(true, d.u("YwBNAHUAbgBGAEcA"), _cMunFG, 7));
             builder.Append(d.u("PAAvAHIAZQB0AFQAcgBhAG4AcwBwAD4A"));
             return builder.ToString();
         }
@@ -143,9 +143,9 @@ namespace NFe_Util_PL005a
         {
             StringBuilder builder = new StringBuilder();
             builder.Append(d.u("PAB2AGUAaQBjAFQAcgBhAG4AcwBwAD4A"));
-            builder.Append(QcAgGMQW08(true, d.u(""), _placa, 8));
-            builder.Append(QcAgGMQW08(true, d.u("VQBGAA=="), _UF, 2));
-            builder.Append(QcAgGMQW08(false, d.u("UgBOAFQAQwA="), _RNTC, 20));
+            builder.Append(MontaTagTexto(true, d.u(""), _placa, 8));
+            builder.Append(MontaTagTexto(true, d.u("VQBGAA=="), _UF, 2));
+            builder.Append(MontaTagTexto(false, d.u("UgBOAFQAQwA="), _RNTC, 20));
             builder.Append(d.u("PAAvAHYAZQBpAGMAVAByAGEAbgBzAHAAPgA="));
             return builder.ToString();
         }
@@ -154,9 +154,9 @@ namespace NFe_Util_PL005a
         {
             StringBuilder builder = new StringBuilder();
             builder.Append(d.u("PAByAGUAYgBvAHEAdQBlAD4A"));
-            builder.Append(QcAgGMQW08(true, d.u(""), _placa, 8));
-            builder.Append(QcAgGMQW08(true, d.u("VQBGAA=="), _UF, 2));
-            builder.Append(QcAgGMQW08(false, d.u("UgBOAFQAQwA="), _RNTC, 20));
+            builder.Append(MontaTagTexto(true, d.u(""), _placa, 8));
+            builder.Append(MontaTagTexto(true, d.u("VQBGAA=="), _UF, 2));
+            builder.Append(MontaTagTexto(false, d.u("UgBOAFQAQwA="), _RNTC, 20));
             builder.Append(d.u("PAAvAHIAZQBiAG8AcQB1AGUAPgA="));
             return builder.ToString();
         }
@@ -171,9 +171,9 @@ namespace NFe_Util_PL005a
             {
                 builder.AppendFormat(nfi, d.u(""), _qVol);
             }
-            builder.Append(QcAgGMQW08(false, d.u("ZQBzAHAA"), _esp, 60));
-            builder.Append(QcAgGMQW08(false, d.u(""), _marca, 60));
-            builder.Append(QcAgGMQW08(false, d.u("bgBWAG8AbAA="), _nVol, 60));
+            builder.Append(MontaTagTexto(false, d.u("ZQBzAHAA"), _esp, 60));
+            builder.Append(MontaTagTexto(false, d.u(""), _marca, 60));
+            builder.Append(MontaTagTexto(false, d.u("bgBWAG8AbAA="), _nVol, 60));
             if (_pesoL > 0.0)
             {
                 builder.AppendFormat(nfi, d.u("PABwAGUAcwBvAEwAPgB7ADAAOgAwAC4AMAAwADAAfQA8AC8AcABlAHMAbwBMAD4A"), _pesoL);
@@ -190,7 +190,7 @@ namespace NFe_Util_PL005a
         public string lacres(string _lacre)
         {
             StringBuilder builder = new StringBuilder();
-            builder.Append(QcAgGMQW08(false, d.u("bgBMAGEAYwByAGUA"), _lacre, 60));
+            builder.Append(MontaTagTexto(false, d.u("bgBMAGEAYwByAGUA"), _lacre, 60));
             if (builder.Length > 0)
             {
                 return d.u("PABsAGEAYwByAGUAcwA+AA==") + builder.ToString() + d.u("");
@@ -198,7 +198,7 @@ namespace NFe_Util_PL005a
             return builder.ToString();
         }
 
-        private string XEMgT0ebeL(bool obrigatorio, string tag, string valor, int tamanho)
+        private string MontaTagNumerica(bool obrigatorio, string tag, string valor, int tamanho)
         {
             if (!obrigatorio && (valor.Trim() == ""))
             {
@@ -207,7 +207,7 @@ namespace NFe_Util_PL005a
             return "<" + tag + ">" + valor.Trim().PadLeft(tamanho, '0') + "</" + tag + ">";
         }
 
-        private string QcAgGMQW08(bool obrigatorio, string tag, string valor, int tamanho)
+        private string MontaTagTexto(bool obrigatorio, string tag, string valor, int tamanho)
         {
             if (!obrigatorio && (valor.Trim() == ""))
             {
