@@ -8,33 +8,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1511(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 5)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADAAOQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAUwAwADcAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADIAIABbAA==");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("UwAwADcA"))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADEAMAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFMAMAA3ACAAWwA=");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimal(fields[2], fields[0], 1511, d.u("VAAxADMAMAAyAA=="), d.u(""), out message))
                 {
@@ -50,33 +45,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1515(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 5)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADEAMwAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAUwAwADkAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADIAIABbAA==");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("UwAwADkA"))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADEANAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFMAMAA5ACAAWwA=");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimal(fields[2], fields[0], 1515, d.u("VAAxADIAMAA0AA=="), d.u("UwAwADkALQBxAEIAQwBQAHIAbwBkAA=="), out message))
                 {
@@ -92,33 +82,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1519(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 4)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADEANwAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAVAAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAMQAgAFsA");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("VAA="))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADEAOAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFQAIABbAA==");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimal(fields[2], fields[0], 1519, d.u("VAAxADMAMAAyAA=="), d.u("VAAtAHYAQwBPAEYASQBOAFMA"), out message))
                 {
@@ -130,33 +115,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1522(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 5)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADIAMAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAVAAwADIAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADIAIABbAA==");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("VAAwADIA"))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADIAMQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFQAMAAyACAAWwA=");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimal(fields[2], fields[0], 1522, d.u("VAAxADMAMAAyAA=="), d.u("VAAwADIALQB2AEIAQwA="), out message))
                 {
@@ -172,33 +152,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1526(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 5)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADIANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAVAAwADQAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADIAIABbAA==");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("VAAwADQA"))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADIANQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFQAMAA0ACAAWwA=");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimal(fields[2], fields[0], 1526, d.u("VAAxADIAMAA0AA=="), d.u("VAAwADQALQBxAEIAQwBQAHIAbwBkAA=="), out message))
                 {
@@ -214,33 +189,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1530(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 8)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADIAOAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAVQAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAANQAgAFsA");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("VQA="))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADIAOQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFUAIABbAA==");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimal(fields[2], fields[0], 1530, d.u("VAAxADMAMAAyAA=="), d.u("VQAtAHYAQgBDAA=="), out message))
                 {
@@ -267,33 +237,28 @@ namespace NFe_Util_PL005a
 
         internal static void ValidateHeaderRecordLine(string line, string[] fields, ref ArrayList errors)
         {
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 3)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADMAOQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAVwAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAMAAgAFsA");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("VwA="))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADQAMAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFcAIABbAA==");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
             }
         }
@@ -301,33 +266,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1543(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 17)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADQAMQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAVwAwADIAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEANAAgAFsA");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("VwAwADIA"))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADQAMgAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFcAMAAyACAAWwA=");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimal(fields[2], fields[0], 1543, d.u("VAAxADMAMAAyAA=="), d.u("VwAwADIALQB2AEIAQwA="), out message))
                 {
@@ -391,33 +351,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1559(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 8)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADUANwAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAVwAxADcAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADUAIABbAA==");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u(""))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADUAOAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFcAMQA3ACAAWwA=");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimalOpcional(fields[2], fields[0], 1559, d.u("VAAxADMAMAAyAA=="), d.u("VwAxADcALQB2AFMAZQByAHYA"), out message))
                 {
@@ -445,33 +400,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1566(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 10)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADYANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAVwAyADMAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADcAIABbAA==");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("VwAyADMA"))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADYANQAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFcAMgAzACAAWwA=");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaDecimalOpcional(fields[2], fields[0], 1566, d.u("VAAxADMAMAAyAA=="), d.u("VwAyADMALQB2AFIAZQB0AFAASQBTAA=="), out message))
                 {
@@ -507,33 +457,28 @@ namespace NFe_Util_PL005a
         internal static void ValidateRecordLine1575(string line, string[] fields, ref ArrayList errors)
         {
             string message = "";
-            string source = line;
-            char[] separator = new char[1];
-            separator[0] = '|';
-            fields = source.Split(separator);
+            fields = line.Split(new char[] { '|' });
             if (fields.Length != 4)
             {
-                ArrayList countErrors = errors;
                 string[] countMessage = new string[5];
                 countMessage[0] = d.u("");
                 countMessage[1] = fields[0];
                 countMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADcAMwAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAWAAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAMQAgAFsA");
                 countMessage[3] = line.Remove(0, 6);
                 countMessage[4] = d.u("XQA=");
-                countErrors.Add((string.Concat(countMessage)));
+                errors.Add(string.Concat(countMessage));
             }
             else
             {
                 if (fields[1].Trim() != d.u("WAA="))
                 {
-                    ArrayList idErrors = errors;
                     string[] idMessage = new string[5];
                     idMessage[0] = d.u("");
                     idMessage[1] = fields[0];
                     idMessage[2] = d.u("IABFAHIAcgBvADoAMQA1ADcANAAtAEEAIABpAG4AZABlAG4AdABpAGYAaQBjAGEA5wDjAG8AIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgAFgAIABbAA==");
                     idMessage[3] = fields[1];
                     idMessage[4] = d.u("XQA=");
-                    idErrors.Add((string.Concat(idMessage)));
+                    errors.Add(string.Concat(idMessage));
                 }
                 if (ValidaTamanhoNumerico(fields[2], fields[0], 1575, 0, 1, d.u("WAAtAG0AbwBkAEYAcgBlAHQAZQA="), out message))
                 {
