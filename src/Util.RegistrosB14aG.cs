@@ -21,11 +21,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 9)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADUANwAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQgAxADQAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADYAIABbAA==") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADUANwAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQgAxADQAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADYAIABbAA==") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("QgAxADQA"))
             {
@@ -65,11 +62,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 9)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADUANwAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQwAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAANgAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADUANwAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQwAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAANgAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("QwA="))
             {
@@ -109,11 +103,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 4)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADgANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQwAwADIAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAIABbAA==") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADgANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQwAwADIAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAIABbAA==") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("QwAwADIA"))
             {
@@ -133,11 +124,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 4)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADgANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQwAwADIAYQAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAMQAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADgANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQwAwADIAYQAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAMQAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("QwAwADIAYQA="))
             {
@@ -157,11 +145,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 14)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADkANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQwAwADUAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAMQAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAwADkANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAAQwAwADUAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAMQAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("QwAwADUA"))
             {
@@ -221,11 +206,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 6)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADEANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARQAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAMwAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADEANAAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARQAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAMwAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("RQA="))
             {
@@ -253,11 +235,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 4)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADIAMQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARQAwADIAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAIABbAA==") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADIAMQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARQAwADIAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAIABbAA==") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("RQAwADIA"))
             {
@@ -277,11 +256,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 4)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADIANgAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARQAwADMAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAIABbAA==") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADIANgAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARQAwADMAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAIABbAA==") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("RQAwADMA"))
             {
@@ -301,11 +277,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 14)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADMAMQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARQAwADUAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAMQAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADMAMQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARQAwADUAIABkAGkAZgBlAHIAZQBuAHQAZQAgAGQAZQAgADEAMQAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("RQAwADUA"))
             {
@@ -365,11 +338,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 11)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADUAMQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARgAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAOAAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADUAMQAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARgAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAOAAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("RgA="))
             {
@@ -417,11 +387,8 @@ namespace NFe_Util_PL005a
             });
             if (fields.Length != 11)
             {
-                checked
-                {
-                    errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADYANgAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARwAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAOAAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
-                    return;
-                }
+                errors.Add(d.u("") + fields[0] + d.u("IABFAHIAcgBvADoAMQAxADYANgAtAEEAIABxAHUAYQBuAHQAaQBkAGEAZABlACAAZABlACAAZQBsAGUAbQBlAG4AdABvAHMAIABkAG8AIAByAGUAZwBpAHMAdAByAG8AIAB0AGkAcABvACAARwAgAGQAaQBmAGUAcgBlAG4AdABlACAAZABlACAAOAAgAFsA") + line.Remove(0, 6) + d.u("XQA="));
+                return;
             }
             if (fields[1].Trim() != d.u("RwA="))
             {
