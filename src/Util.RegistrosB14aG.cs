@@ -1,12 +1,4 @@
-using Microsoft.Win32;
-using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
-using System.Windows.Forms;
-using System.Xml.Schema;
-using System.Xml.Serialization;
 
 namespace NFe_Util_PL005a
 {
