@@ -23,7 +23,7 @@ namespace NFe_Util_PL005a
             // required. A null valor throws at Trim, outside the try, and is not turned into a
             // message.
             if (valor.Trim().Length == 0)
-                return default(bool);
+                return false;
             try
             {
 
@@ -90,12 +90,11 @@ namespace NFe_Util_PL005a
         {
             mensagem = "";
             if (valor.Trim().Length == 0)
-                return default(bool);
+                return false;
 
-            long numero;
             try
             {
-                numero = long.Parse(valor);
+                long.Parse(valor);
                 // Non-short-circuit | is harmless here because both sides only read lengths.
                 if (valor.Trim().Length < minimo | valor.Trim().Length > maximo)
                 {
@@ -184,12 +183,11 @@ namespace NFe_Util_PL005a
         {
             mensagem = "";
             if (valor.Trim().Length == 0)
-                return default(bool);
+                return false;
 
-            long numero;
             try
             {
-                numero = long.Parse(valor);
+                long.Parse(valor);
 
                 // The length-0 clause never decides the outcome because blank input has already
                 // returned.
@@ -275,12 +273,12 @@ namespace NFe_Util_PL005a
         {
             mensagem = "";
             if (valor.Trim().Length == 0)
-                return default(bool);
+                return false;
 
             // This literal is compared after trimming and skips both the numeric and the length
             // check.
             if (valor.Trim() == d.u("SQBTAEUATgBUAE8A"))
-                return default(bool);
+                return false;
 
             try
             {
@@ -368,7 +366,7 @@ namespace NFe_Util_PL005a
         {
             mensagem = "";
             if (valor.Trim().Length == 0)
-                return default(bool);
+                return false;
             try
             {
                 long.Parse(valor);
@@ -436,7 +434,7 @@ namespace NFe_Util_PL005a
         {
             mensagem = "";
             if (valor.Trim().Length == 0)
-                return default(bool);
+                return false;
 
             if (valor.Trim().Length < minimo | valor.Trim().Length > maximo)
             {
@@ -546,7 +544,7 @@ namespace NFe_Util_PL005a
         {
             mensagem = "";
             if (string.IsNullOrEmpty(valor.Trim()))
-                return default(bool);
+                return false;
             if (d.u("QQBDACIAQQBMACIAQQBNACIAQQBQACIAQgBBACIAQwBFACIARABGACIARQBTACIARwBPACIATQBBACIATQBHACIATQBTACIATQBUACIAUABBACIAUABCACIAUABFACIAUABJACIAUABSACIAUgBKACIAUgBOACIAUgBPACIAUgBSACIAUgBTACIAUwBDACIAUwBFACIAUwBQACIAVABPACIARQBYAA==").IndexOf(valor.Trim()) == -1)
             {
                 mensagem = string.Format(d.u("TABpAG4AaABhADoAIAB7ADAAOgAwADAAMAAwADAAfQAgAEUAcgByAG8AOgB7ADEAOgAwADAAMAAwAH0ALQAgAGMAYQBtAHAAbwAgAHsAMgB9ACAAPQA+ACAAWwB7ADMAfQBdACAAbgDjAG8AIADpACAAcwBpAGcAbABhACAAZABlACAAVQBGACAAdgDhAGwAaQBkAGEA"), linha, codigoErro, campo, valor);
@@ -709,7 +707,7 @@ namespace NFe_Util_PL005a
         {
             mensagem = "";
             if (valor.Trim().Length == 0)
-                return default(bool);
+                return false;
             return ValidaDecimal(valor, linha, codigoErro, formato, campo, out mensagem);
         }
 
